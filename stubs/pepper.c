@@ -4,6 +4,7 @@
  * little state, so that PepperAssembly can run. stubs/pepper.targets builds it as libpepper.dll.so.
  */
 #include <stdio.h>
+#include <time.h>
 
 #define BUFFER_SIZE 2048
 
@@ -12,6 +13,10 @@ typedef void (*NativeCallback)(unsigned int eventId, unsigned int optionId, unsi
 
 static unsigned short configuredPayTermType;
 static unsigned short configuredCashRegisterNbr;
+static int shiftOpen;
+static short shiftOperatorNbr;
+static unsigned int shiftTrxCount;
+static char lastCardNbr[BUFFER_SIZE];
 static NativeCallback callback;
 static unsigned int callbackEventIds;
 static unsigned int callbackOptionIds;
@@ -26,6 +31,10 @@ static int clearState(void)
 {
 	configuredPayTermType = 0;
 	configuredCashRegisterNbr = 0;
+	shiftOpen = 0;
+	shiftOperatorNbr = 0;
+	shiftTrxCount = 0;
+	lastCardNbr[0] = '\0';
 	callback = NULL;
 	callbackEventIds = 0;
 	callbackOptionIds = 0;
@@ -68,6 +77,86 @@ int eftVersion(char *version, char *xmlAdditionalParametersOut)
 {
 	answer(version, "pepper.dll stand-in 1.0");
 	answer(xmlAdditionalParametersOut, "");
+	return 0;
+}
+
+int eftOpen(short operatorNbr, const char *xmlAdditionalParameters, char *displayText, char *xmlAdditionalParametersOut)
+{
+	shiftOpen = 1;
+	shiftOperatorNbr = operatorNbr;
+	shiftTrxCount = 0;
+	snprintf(displayText, BUFFER_SIZE, "Shift of operator %d opened", operatorNbr);
+	answer(xmlAdditionalParametersOut, xmlAdditionalParameters);
+	return 0;
+}
+
+int eftTrx(unsigned int trxType, const char *amount, const char *currency, unsigned short trackPresence,
+	const char *cardInformation, const char *trxRefNbrIn, const char *mbxPosRefNbr, const char *xmlAdditionalParameters,
+	char *displayText, char *cardType, char *cardName, char *cardNbr, char *cardExpDate, char *trxRefNbrOut,
+	char *trxDate, char *trxTime, char *authNbr, char *terminalId, char *bookkeepPeriod, char *contractNbr,
+	char *receiptSignature, char *referralText, char *journalLevel, char *amountOut, char *xmlAdditionalParametersOut)
+{
+	answer(xmlAdditionalParametersOut, xmlAdditionalParameters);
+	if (!shiftOpen)
+	{
+		answer(displayText, "No shift is open");
+		return 1;
+	}
+	shiftTrxCount++;
+	answer(lastCardNbr, cardInformation);
+	answer(displayText, "Transaction approved");
+	answer(amountOut, amount);
+	snprintf(trxRefNbrOut, BUFFER_SIZE, "%u", shiftTrxCount);
+	answer(cardNbr, lastCardNbr);
+	time_t now = time(NULL);
+	strftime(trxDate, BUFFER_SIZE, "%Y%m%d", localtime(&now));
+	strftime(trxTime, BUFFER_SIZE, "%H%M%S", localtime(&now));
+	if (callback)
+	{
+		char request[BUFFER_SIZE];
+		char response[BUFFER_SIZE] = { 0 };
+		snprintf(request, BUFFER_SIZE, "<request><amount>%s</amount></request>", amount ? amount : "");
+		callback(callbackEventIds, callbackOptionIds, 0, request, response, callbackUserData);
+		answer(xmlAdditionalParametersOut, response);
+	}
+	return 0;
+}
+
+int eftStatus(const char *xmlAdditionalParameters, char *displayText, char *statusCode, char *termDisplayBuffer,
+	char *cardType, char *cardName, char *cardNbr, char *cardExpDate, char *xmlAdditionalParametersOut)
+{
+	answer(displayText, shiftOpen ? "Shift is open" : "No shift is open");
+	answer(cardNbr, lastCardNbr);
+	answer(xmlAdditionalParametersOut, xmlAdditionalParameters);
+	return 0;
+}
+
+int eftEndOfDay(unsigned char opCode, const char *xmlAdditionalParameters, char *displayText, char *xmlAdditionalParametersOut)
+{
+	snprintf(displayText, BUFFER_SIZE, "End of day, opCode %u", opCode);
+	answer(xmlAdditionalParametersOut, xmlAdditionalParameters);
+	return 0;
+}
+
+int eftInit(unsigned char opCode, const char *xmlAdditionalParameters, char *displayText, char *xmlAdditionalParametersOut)
+{
+	snprintf(displayText, BUFFER_SIZE, "Init, opCode %u", opCode);
+	answer(xmlAdditionalParametersOut, xmlAdditionalParameters);
+	return 0;
+}
+
+int eftUtility(unsigned char opCode, const char *xmlAdditionalParameters, char *xmlAdditionalParametersOut)
+{
+	answer(xmlAdditionalParametersOut, xmlAdditionalParameters);
+	return 0;
+}
+
+int eftClose(char *displayText, char *diffCounter, char *xmlAdditionalParametersOut)
+{
+	snprintf(displayText, BUFFER_SIZE, "Shift of operator %d closed", shiftOperatorNbr);
+	snprintf(diffCounter, BUFFER_SIZE, "%u", shiftTrxCount);
+	answer(xmlAdditionalParametersOut, "");
+	shiftOpen = 0;
 	return 0;
 }
 

@@ -8,8 +8,11 @@ namespace PepperAssembly.Tests
 	{
 		private class AnsweringCallback : CallbackInterface
 		{
+			public string request;
+
 			public override string Callback(uint uEventId, uint uOptionId, uint uInstanceId, string strXmlRequest)
 			{
+				request = strXmlRequest;
 				return "<answer/>";
 			}
 		}
@@ -34,6 +37,11 @@ namespace PepperAssembly.Tests
 			param.setReceiptFormat("A4");
 			param.setXmlAdditionalParameters(xmlAdditionalParameters);
 			return eft.configDriver(param);
+		}
+
+		private EftTrxResult pay(string amount, string cardInformation)
+		{
+			return eft.trx(new EftTrxParam(0, amount, "CHF", 0, cardInformation, "", ""));
 		}
 
 		[Fact]
@@ -72,10 +80,76 @@ namespace PepperAssembly.Tests
 		}
 
 		[Fact]
-		public void CallbackIsRegistered()
+		public void ShiftIsOpenedAndClosedWithItsTransactionCount()
 		{
-			EftRegisterCallbackParam param = new EftRegisterCallbackParam(new AnsweringCallback(), 1, 2);
-			Assert.Equal(0, eft.registerCallback(param).getResultCode());
+			Assert.Equal(0, eft.open(new EftOpenParam(7)).getResultCode());
+			pay("12.50", "4000000000000002");
+			EftCloseResult result = eft.close();
+			Assert.Equal(0, result.getResultCode());
+			Assert.Equal("1", result.getDiffCounter());
+		}
+
+		[Fact]
+		public void TransactionAnswersAmountCardAndReference()
+		{
+			eft.open(new EftOpenParam(7));
+			EftTrxResult result = pay("12.50", "4000000000000002");
+			Assert.Equal(0, result.getResultCode());
+			Assert.Equal("12.50", result.getAmount());
+			Assert.Equal("4000000000000002", result.getCardNbr());
+			Assert.Equal("1", result.getTrxRefNbrOut());
+		}
+
+		[Fact]
+		public void TransactionWithNoShiftOpenIsRefused()
+		{
+			EftTrxResult result = pay("12.50", "4000000000000002");
+			Assert.NotEqual(0, result.getResultCode());
+			Assert.Contains("No shift", result.getDisplayText());
+		}
+
+		[Fact]
+		public void StatusNamesTheOpenShiftAndLastCard()
+		{
+			eft.open(new EftOpenParam(7));
+			pay("12.50", "4000000000000002");
+			EftStatusResult result = eft.status(new EftStatusParam());
+			Assert.Equal(0, result.getResultCode());
+			Assert.Contains("open", result.getDisplayText());
+			Assert.Equal("4000000000000002", result.getCardNbr());
+		}
+
+		[Fact]
+		public void EndOfDayIsRunWithItsOpCode()
+		{
+			EftEndOfDayResult result = eft.endOfDay(new EftEndOfDayParam(2));
+			Assert.Equal(0, result.getResultCode());
+			Assert.Contains("opCode 2", result.getDisplayText());
+		}
+
+		[Fact]
+		public void TerminalIsInitialisedWithItsOpCode()
+		{
+			EftInitResult result = eft.init(new EftInitParam(3));
+			Assert.Equal(0, result.getResultCode());
+			Assert.Contains("opCode 3", result.getDisplayText());
+		}
+
+		[Fact]
+		public void UtilityIsRun()
+		{
+			Assert.Equal(0, eft.utility(new EftUtilityParam(1)).getResultCode());
+		}
+
+		[Fact]
+		public void RegisteredCallbackAnswersTheDriverDuringATransaction()
+		{
+			AnsweringCallback callback = new AnsweringCallback();
+			Assert.Equal(0, eft.registerCallback(new EftRegisterCallbackParam(callback, 1, 2)).getResultCode());
+			eft.open(new EftOpenParam(7));
+			EftTrxResult result = pay("12.50", "4000000000000002");
+			Assert.Contains("12.50", callback.request);
+			Assert.Equal("<answer/>", result.getXmlAdditionalParameters());
 		}
 
 		[Fact]
