@@ -109,8 +109,9 @@ int eftTrx(unsigned int trxType, const char *amount, const char *currency, unsig
 	snprintf(trxRefNbrOut, BUFFER_SIZE, "%u", shiftTrxCount);
 	answer(cardNbr, lastCardNbr);
 	time_t now = time(NULL);
-	strftime(trxDate, BUFFER_SIZE, "%Y%m%d", localtime(&now));
-	strftime(trxTime, BUFFER_SIZE, "%H%M%S", localtime(&now));
+	struct tm *today = localtime(&now);
+	strftime(trxDate, BUFFER_SIZE, "%Y%m%d", today);
+	strftime(trxTime, BUFFER_SIZE, "%H%M%S", today);
 	if (callback)
 	{
 		char request[BUFFER_SIZE];
