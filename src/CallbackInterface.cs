@@ -25,7 +25,7 @@ namespace PepperAssembly
             string managedResponse = Callback(uEventId, uOptionId, uInstanceId, strXmlRequest);
             byte[] bytearray = Encoding.Default.GetBytes(managedResponse);
             Debug.Assert(bytearray.Length < 2048);
-            Marshal.Copy(bytearray, 0, strXmlResponse, bytearray.Length);
+            Marshal.Copy(bytearray, 0, strXmlResponse, Math.Min(bytearray.Length, 2047));
         }
 
         public int RegisterCallback(uint uEventIds, uint uOptionIds)

@@ -9,11 +9,12 @@ namespace PepperAssembly.Tests
 		private class AnsweringCallback : CallbackInterface
 		{
 			public string request;
+			public string response = "<answer/>";
 
 			public override string Callback(uint uEventId, uint uOptionId, uint uInstanceId, string strXmlRequest)
 			{
 				request = strXmlRequest;
-				return "<answer/>";
+				return response;
 			}
 		}
 
@@ -150,6 +151,9 @@ namespace PepperAssembly.Tests
 			EftTrxResult result = pay("12.50", "4000000000000002");
 			Assert.Contains("12.50", callback.request);
 			Assert.Equal("<answer/>", result.getXmlAdditionalParameters());
+
+			callback.response = new string('x', 3000);
+			Assert.Equal(new string('x', 2047), pay("12.50", "4000000000000002").getXmlAdditionalParameters());
 		}
 
 		[Fact]
