@@ -24,6 +24,11 @@ namespace PepperAssembly.Example
 
 		public static void Main(string[] args)
 		{
+			if (args.Length < 2)
+			{
+				Console.WriteLine("usage: dotnet run --project example -- <amount> <currency>");
+				return;
+			}
 			Eft eft = new Eft();
 			print("initializeLibrary", eft.initializeLibrary(new EftInitializeLibraryParam()));
 			PrintingCallback callback = new PrintingCallback();
