@@ -1,5 +1,3 @@
-using PepperAssembly;
-
 namespace PepperAssembly
 {
 	/// <summary>

@@ -10,8 +10,6 @@ namespace PepperAssembly
 
 		public EftConfigDriverResult() : this(0, "", "")
         {
-            displayText = "";
-            receiptFormat = "";
 		}
 
 		public EftConfigDriverResult(int resultCode, string displayText, string receiptFormat) : this(resultCode, displayText, receiptFormat, "")
